@@ -33,7 +33,7 @@ namespace ServerPush {
 		}
 
 		private void Test2(System.Web.HttpResponse response) {
-			string pieceBoundary = "--ThisRandomString--" + Environment.NewLine;
+			string pieceBoundary = "----ThisRandomString--" + Environment.NewLine;
 
 			response.ContentType = "multipart/mixed;boundary=--ThisRandomString--";
 			response.Write(Environment.NewLine);
